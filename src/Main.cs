@@ -4,6 +4,7 @@ using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -47,7 +48,7 @@ namespace NBOA
             }
             else
             {
-                MessageBox.Show("target_url 폴더안에 target_url.txt파일을 넣어놓고 사용하세요 ",
+                MessageBox.Show("target_tag 폴더안에 target_tag.txt파일을 넣어놓고 사용하세요 ",
                                                       "알림",
                                                       MessageBoxButtons.OK);
             }
@@ -82,6 +83,7 @@ namespace NBOA
             options.AddArguments("--disable-popup-blocking");
             options.AddArguments("--incognito");
             options.AddArguments("--headless");
+            options.AddArguments("--no-sandbox");
   
 
             return new ChromeDriver(driverService, options);
@@ -115,7 +117,7 @@ namespace NBOA
 
             string url = HttpUtility.UrlEncode(keyword);
 
-            driver.Navigate().GoToUrl("https://search.naver.com/search.naver?" +
+            driver.Navigate().GoToUrl(ConfigurationManager.AppSettings["SearchUrl"] +
                 "ssc=tab.blog.all&query="+url+"&sm=tab_opt&nso=so%3Add%2Cp%3Aall");
 
             Thread.Sleep(1000);
@@ -212,8 +214,11 @@ namespace NBOA
                     if (!exists)
                     {
                         string[] row = { "", URL, t, phoneNumber, String.Join("", lines.Take(5))+"..."};
-                        listView3.Items.Add(new ListViewItem(row));
-                        listView3.EnsureVisible(listView3.Items.Count - 1);
+                        Invoke(new Action(() =>
+                        {
+                            listView3.Items.Add(new ListViewItem(row));
+                            listView3.EnsureVisible(listView3.Items.Count - 1);
+                        }));
                         return;
                     }
                 }
