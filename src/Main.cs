@@ -93,21 +93,26 @@ namespace NBOA
         {
             Control.CheckForIllegalCrossThreadCalls = false;
             IWebDriver driver = SetChrome();
-            foreach (ListViewItem lv in listView1.Items)
+            try
             {
-                label1.Text = "키워드에서 URL을 추출중입니다.. (3분이상 소요)";
-                var postList = PostList(driver, lv.Text);
-
-                foreach (var url in postList)
+                foreach (ListViewItem lv in (ListViewItem[])Invoke(new Func<ListViewItem[]>(() => listView1.Items.Cast<ListViewItem>().ToArray())))
                 {
-                    GetText(driver, url);
+                    Invoke(new Action(() => label1.Text = "키워드에서 URL을 추출중입니다.. (3분이상 소요)"));
+                    var postList = PostList(driver, lv.Text);
+
+                    foreach (var url in postList)
+                    {
+                        GetText(driver, url);
+                    }
                 }
+
+                Invoke(new Action(() => label1.Text = "모든 작업이 완료되었습니다."));
             }
-
-            label1.Text = "모든 작업이 완료되었습니다.";
-
-            driver.Quit();
-            button1.Text = "작업시작";
+            finally
+            {
+                driver.Quit();
+            }
+            Invoke(new Action(() => button1.Text = "작업시작"));
 
         }
 
@@ -169,8 +174,11 @@ namespace NBOA
         {
             driver.Navigate().GoToUrl(URL);
 
-            var frame = driver.FindElement(By.CssSelector("iframe"));
-            driver.SwitchTo().Frame(frame);
+            var frame = driver.FindElements(By.CssSelector("iframe")).FirstOrDefault();
+            if (frame != null)
+            {
+                driver.SwitchTo().Frame(frame);
+            }
 
             var script = driver.FindElements(By.CssSelector(".se-main-container"));
 
@@ -188,41 +196,41 @@ namespace NBOA
                 }
             }
 
-            var backgrounds = driver.FindElement(By.CssSelector("#blog-profile > div > div.bg-body > div > p.caption.align > span"));
+            var backgrounds = driver.FindElements(By.CssSelector("#blog-profile > div > div.bg-body > div > p.caption.align > span")).FirstOrDefault();
 
-            var phoneNumber = ExtractPhoneNumber(backgrounds.Text);
+            var phoneNumber = backgrounds == null ? string.Empty : ExtractPhoneNumber(backgrounds.Text);
 
             driver.SwitchTo().DefaultContent();
 
             var lines = texts.ToArray();
 
-            foreach (var t in lines)
+            Invoke(new Action(() =>
             {
-                if (t.Contains("open.kakao.com"))
+                foreach (var t in lines)
                 {
-                    bool exists = false;
-
-                    foreach (ListViewItem item in listView3.Items)
+                    if (t.Contains("open.kakao.com"))
                     {
-                        if (item != null && item.SubItems.Count > 2 && item.SubItems[2].Text == t)
+                        bool exists = false;
+
+                        foreach (ListViewItem item in listView3.Items)
                         {
-                            exists = true;
-                            break;
+                            if (item != null && item.SubItems.Count > 2 && item.SubItems[2].Text == t)
+                            {
+                                exists = true;
+                                break;
+                            }
                         }
-                    }
 
-                    if (!exists)
-                    {
-                        string[] row = { "", URL, t, phoneNumber, String.Join("", lines.Take(5))+"..."};
-                        Invoke(new Action(() =>
+                        if (!exists)
                         {
+                            string[] row = { "", URL, t, phoneNumber, String.Join("", lines.Take(5))+"..."};
                             listView3.Items.Add(new ListViewItem(row));
                             listView3.EnsureVisible(listView3.Items.Count - 1);
-                        }));
-                        return;
+                            return;
+                        }
                     }
                 }
-            }
+            }));
         }
 
         static string ExtractPhoneNumber(string input)

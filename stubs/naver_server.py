@@ -7,13 +7,14 @@ from urllib.parse import parse_qs, urlsplit
 
 PORT = int(sys.argv[1]) if len(sys.argv) > 1 else 8080
 
-# site, writer, date, tags, paragraphs, profile caption
+# site, writer, date, tags, paragraphs, profile caption (None: the post's page holds its text itself, with no iframe and no profile)
 POSTS = [
     ("blog.naver.com", "cook01", "2026-12-10", ["맛집"], ["강남 맛집 모임을 엽니다.", "https://open.kakao.com/o/gFood001", "많이 오세요."], "문의 010 1234 5678"),
     ("cafe.naver.com", "foodcafe", "2026-12-09", ["맛집"], ["카페 공지", "https://open.kakao.com/o/gCafe001"], ""),
     ("blog.naver.com", "cook02", "2026-12-08", ["맛집"], ["오늘 먹은 국밥 후기입니다.", "다음에 또 가겠습니다."], "010-2222-3333"),
     ("blog.naver.com", "trip01", "2026-12-11", ["여행"], ["제주 여행 동행 구해요.", "https://open.kakao.com/o/gTrip001"], "여행 블로거"),
     ("blog.naver.com", "trip02", "2026-12-05", ["여행"], ["https://open.kakao.com/o/gFood001", "부산 여행 정리", "https://open.kakao.com/o/gTrip002"], "연락 010-9876-5432"),
+    ("blog.naver.com", "cook03", "2026-12-07", ["맛집"], ["혼밥 모임", "https://open.kakao.com/o/gFood003"], None),
 ]
 
 
@@ -32,9 +33,11 @@ def search(query):
 def post_view(no):
     post = POSTS[no]
     paragraphs = "".join("<p>%s</p>" % escape(p) for p in post[4])
-    return ('<div class="se-main-container"><div class="se-component se-text se-l-default">%s</div></div>'
-            '<div id="blog-profile"><div><div class="bg-body"><div><p class="caption align"><span>%s</span></p></div></div></div></div>'
-            % (paragraphs, escape(post[5])))
+    page = '<div class="se-main-container"><div class="se-component se-text se-l-default">%s</div></div>' % paragraphs
+    if post[5] is not None:
+        page += ('<div id="blog-profile"><div><div class="bg-body"><div><p class="caption align"><span>%s</span></p></div></div></div></div>'
+                 % escape(post[5]))
+    return page
 
 
 class Naver(BaseHTTPRequestHandler):
@@ -46,7 +49,8 @@ class Naver(BaseHTTPRequestHandler):
         elif url.path == "/PostView.naver":
             page = post_view(int(query["logNo"][0]))
         elif any(url.path == "/%s/%d" % (post[1], no) for no, post in enumerate(POSTS)):
-            page = '<iframe src="/PostView.naver?logNo=%s"></iframe>' % url.path.split("/")[2]
+            no = int(url.path.split("/")[2])
+            page = post_view(no) if POSTS[no][5] is None else '<iframe src="/PostView.naver?logNo=%d"></iframe>' % no
         else:
             self.send_error(404)
             return

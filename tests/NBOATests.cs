@@ -195,6 +195,7 @@ namespace NBOA.Tests
             CollectionAssert.AreEqual(new[]
             {
                 " http://blog.naver.com.localhost:18080/cook01/0 https://open.kakao.com/o/gFood001 010-1234-5678",
+                " http://blog.naver.com.localhost:18080/cook03/5 https://open.kakao.com/o/gFood003 ",
                 " http://blog.naver.com.localhost:18080/trip01/3 https://open.kakao.com/o/gTrip001 ",
                 " http://blog.naver.com.localhost:18080/trip02/4 https://open.kakao.com/o/gTrip002 010-9876-5432",
             }, rows);
@@ -214,11 +215,7 @@ namespace NBOA.Tests
             Assert.AreEqual("작업을 중지했습니다..", Field<Label>(main, "label1").Text);
             Assert.AreEqual("작업시작", button.Text);
             Assert.IsTrue(Field<Thread>(main, "thread").Join(TimeSpan.FromSeconds(30)));
-
-            foreach (var process in Process.GetProcesses().Where(process => !before.Contains(process.Id) && process.ProcessName.StartsWith("chrom")))
-            {
-                process.Kill();
-            }
+            Assert.IsEmpty(Process.GetProcessesByName("chromedriver").Where(process => !before.Contains(process.Id)));
         }
 
         [Test]
