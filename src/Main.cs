@@ -34,12 +34,12 @@ namespace NBOA
             {
                 listView1.Items.Clear();
 
-                var urls = Regex.Split(File.ReadAllText(filePath, Encoding.UTF8), Environment.NewLine);
-                foreach (string url in urls)
+                var tags = Regex.Split(File.ReadAllText(filePath, Encoding.UTF8), Environment.NewLine);
+                foreach (string tag in tags)
                 {
-                    if (url.Length > 0)
+                    if (tag.Length > 0)
                     {
-                        listView1.Items.Add(url);
+                        listView1.Items.Add(tag);
                     }
                 }
 
@@ -120,10 +120,10 @@ namespace NBOA
         {
             List<string> list = new List<string>();
 
-            string url = HttpUtility.UrlEncode(keyword);
+            string query = HttpUtility.UrlEncode(keyword);
 
             driver.Navigate().GoToUrl(ConfigurationManager.AppSettings["SearchUrl"] +
-                "ssc=tab.blog.all&query="+url+"&sm=tab_opt&nso=so%3Add%2Cp%3Aall");
+                "ssc=tab.blog.all&query="+query+"&sm=tab_opt&nso=so%3Add%2Cp%3Aall");
 
             Thread.Sleep(1000);
             
@@ -180,11 +180,11 @@ namespace NBOA
                 driver.SwitchTo().Frame(frame);
             }
 
-            var script = driver.FindElements(By.CssSelector(".se-main-container"));
+            var containers = driver.FindElements(By.CssSelector(".se-main-container"));
 
             List<string> texts = new List<string>();
 
-            foreach (var item in script)
+            foreach (var item in containers)
             {
                 foreach (var divtext in item.FindElements(By.CssSelector(".se-component.se-text.se-l-default")))
                 {
@@ -196,9 +196,9 @@ namespace NBOA
                 }
             }
 
-            var backgrounds = driver.FindElements(By.CssSelector("#blog-profile > div > div.bg-body > div > p.caption.align > span")).FirstOrDefault();
+            var caption = driver.FindElements(By.CssSelector("#blog-profile > div > div.bg-body > div > p.caption.align > span")).FirstOrDefault();
 
-            var phoneNumber = backgrounds == null ? string.Empty : ExtractPhoneNumber(backgrounds.Text);
+            var phoneNumber = caption == null ? string.Empty : ExtractPhoneNumber(caption.Text);
 
             driver.SwitchTo().DefaultContent();
 
