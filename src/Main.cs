@@ -190,8 +190,7 @@ namespace NBOA
                 {
                     foreach (var p in divtext.FindElements(By.CssSelector("p")))
                     {
-                        var t = p.Text;
-                        texts.Add(t);
+                        texts.Add(p.Text);
                     }
                 }
             }
@@ -202,11 +201,9 @@ namespace NBOA
 
             driver.SwitchTo().DefaultContent();
 
-            var lines = texts.ToArray();
-
             Invoke(new Action(() =>
             {
-                foreach (var t in lines)
+                foreach (var t in texts)
                 {
                     if (t.Contains("open.kakao.com"))
                     {
@@ -223,7 +220,7 @@ namespace NBOA
 
                         if (!exists)
                         {
-                            string[] row = { "", URL, t, phoneNumber, String.Join("", lines.Take(5))+"..."};
+                            string[] row = { "", URL, t, phoneNumber, String.Join("", texts.Take(5))+"..."};
                             listView3.Items.Add(new ListViewItem(row));
                             listView3.EnsureVisible(listView3.Items.Count - 1);
                             return;
